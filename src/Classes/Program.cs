@@ -1,0 +1,21 @@
+using TalriTro.Mapping;
+using System;
+using System.Windows.Forms;
+
+namespace TalriTro
+{
+	/// <summary>
+	/// Classe Program
+	/// </summary>
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new MainForm());
+		}
+
+	}
+}
