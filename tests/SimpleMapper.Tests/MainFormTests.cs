@@ -24,7 +24,7 @@ namespace TalriTro.Tests
 				conn.Open();
 				new MySqlCommand(
 					"DROP DATABASE IF EXISTS mapper_teste; CREATE DATABASE mapper_teste; USE mapper_teste; " +
-					"CREATE TABLE categories (id INT NOT NULL AUTO_INCREMENT PRIMARY KEY, nome VARCHAR(60) NOT NULL, taxa DECIMAL(10,2) NULL); " +
+					"CREATE TABLE categories (id INT NOT NULL AUTO_INCREMENT PRIMARY KEY, nome VARCHAR(60) NOT NULL, taxa DECIMAL(10,2) NULL, local POINT NULL); " +
 					"CREATE TABLE produtos (id INT NOT NULL AUTO_INCREMENT PRIMARY KEY, category_id INT NOT NULL, " +
 					"FOREIGN KEY (category_id) REFERENCES categories (id));", conn).ExecuteNonQuery();
 			}
@@ -59,10 +59,49 @@ namespace TalriTro.Tests
 				Assert.Contains("public Int32 Id { get; set; }", cs);
 				Assert.Contains("public String Nome { get; set; }", cs);
 				Assert.Contains("public Decimal? Taxa { get; set; }", cs);
+				Assert.Contains("public /* Tipo Não identificado */ Local { get; set; }", cs);
 				Assert.Contains("Public Class Category", vb);
 				Assert.Contains("Public Property Taxa AS Decimal?", vb);
+				Assert.Contains("Public Property Local AS  Não_Identificado ", vb);
 
 				AssertCountAndCopy(form, cs, vb);
+			});
+		}
+
+		#endregion
+
+		#region SQL Server
+
+		/// <summary>
+		/// Login do substituto do SQL Server (stubs/SqlServer) iniciado por .ci/run com stubs/SqlServer/catalog.txt.
+		/// </summary>
+		private const string SqlServer = "127.0.0.1", SqlServerUser = "mapper", SqlServerPwd = "mapper";
+
+		[Fact]
+		public void SqlServerTab_ListsUserDatabasesAndTables_GeneratesBothClasses()
+		{
+			FormDriver.Run(form =>
+			{
+				form.Type("server1MaterialSingleLineTextField", SqlServer);
+				form.Type("user1MaterialSingleLineTextField", SqlServerUser);
+				form.Type("pwd1MaterialSingleLineTextField", SqlServerPwd);
+				form.Click("connectMaterialFlatButton");
+
+				Assert.Equal(new[] { "Loja", "Rh" }, form.Items("serverComboBox"));
+
+				form.Choose("serverComboBox", "Loja");
+				Assert.Equal(new[] { "Clientes", "Pedidos" }, form.Items("tableComboBox"));
+
+				form.Choose("tableComboBox", "Clientes");
+				form.Click("tableListMaterialFlatButton");
+
+				string cs = form.Text("mappingCSTextBox"), vb = form.Text("mappingVBTextBox");
+				Assert.Contains("public class Cliente", cs);
+				Assert.Contains("public Int32 Id { get; set; }", cs);
+				Assert.Contains("public Guid Codigo { get; set; }", cs);
+				Assert.Contains("public DateTime? Nascimento { get; set; }", cs);
+				Assert.Contains("Public Class Cliente", vb);
+				Assert.Contains("Public Property Ativo AS Boolean", vb);
 			});
 		}
 
