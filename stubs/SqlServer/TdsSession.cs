@@ -274,17 +274,26 @@ namespace SqlServerStandIn
 			position += 2;
 
 			List<KeyValuePair<string, string>> parameters = new List<KeyValuePair<string, string>>();
-			while (position < message.Length)
+			try
 			{
-				string name = Encoding.Unicode.GetString(message, position + 1, message[position] * 2);
-				position += 1 + message[position] * 2 + 1;
-				parameters.Add(new KeyValuePair<string, string>(name, ReadNVarChar(message, ref position)));
+				if (!string.Equals(procedure, "sp_executesql", StringComparison.OrdinalIgnoreCase))
+				{
+					throw new SqlError(2812, "Could not find stored procedure '" + procedure + "'.");
+				}
+				while (position < message.Length)
+				{
+					string name = Encoding.Unicode.GetString(message, position + 1, message[position] * 2);
+					position += 1 + message[position] * 2 + 1;
+					parameters.Add(new KeyValuePair<string, string>(name, ReadNVarChar(message, ref position)));
+				}
+				if (parameters.Count == 0)
+				{
+					throw new SqlError(201, "Procedure or function 'sp_executesql' expects parameter '@statement', which was not supplied.");
+				}
 			}
-
-			if (!string.Equals(procedure, "sp_executesql", StringComparison.OrdinalIgnoreCase) || parameters.Count == 0)
+			catch (SqlError error)
 			{
-				Writer writer = new Writer();
-				SendError(writer, new SqlError(2812, "Could not find stored procedure '" + procedure + "'."), DoneProc);
+				SendError(new Writer(), error, DoneProc);
 				return;
 			}
 
