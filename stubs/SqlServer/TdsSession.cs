@@ -198,19 +198,19 @@ namespace SqlServerStandIn
 				requested = "master";
 			}
 
-			Writer writer = new Writer();
 			if (user != login || pwd != password)
 			{
-				SendError(writer, new SqlError(18456, "Login failed for user '" + user + "'."), Done);
+				SendError(new SqlError(18456, "Login failed for user '" + user + "'."), Done);
 				return false;
 			}
-			if (catalog.DatabaseName(requested) == null)
+			loginDatabase = database = catalog.DatabaseName(requested);
+			if (database == null)
 			{
-				SendError(writer, new SqlError(4060, "Cannot open database \"" + requested + "\" requested by the login. The login failed."), Done);
+				SendError(new SqlError(4060, "Cannot open database \"" + requested + "\" requested by the login. The login failed."), Done);
 				return false;
 			}
 
-			loginDatabase = database = catalog.DatabaseName(requested);
+			Writer writer = new Writer();
 			DatabaseChange(writer, "master");
 			writer.Byte(EnvChange).UShort(8).Byte(7).Byte(5).Bytes(Collation).Byte(0);
 
@@ -293,7 +293,7 @@ namespace SqlServerStandIn
 			}
 			catch (SqlError error)
 			{
-				SendError(new Writer(), error, DoneProc);
+				SendError(error, DoneProc);
 				return;
 			}
 
@@ -353,7 +353,6 @@ namespace SqlServerStandIn
 		/// </summary>
 		private void Execute(string sql, IDictionary<string, string> parameters, bool rpc)
 		{
-			Writer writer = new Writer();
 			string before = database;
 			Result result;
 			try
@@ -362,10 +361,11 @@ namespace SqlServerStandIn
 			}
 			catch (SqlError error)
 			{
-				SendError(writer, error, rpc ? DoneProc : Done);
+				SendError(error, rpc ? DoneProc : Done);
 				return;
 			}
 
+			Writer writer = new Writer();
 			if (database != before)
 			{
 				DatabaseChange(writer, before);
@@ -450,12 +450,12 @@ namespace SqlServerStandIn
 		/// <summary>
 		/// Envia um erro (classe 14 no login, 16 nas instruções) e o DONE que o fecha.
 		/// </summary>
-		private void SendError(Writer writer, SqlError error, byte done)
+		private void SendError(SqlError error, byte done)
 		{
 			Writer body = new Writer().Bytes(BitConverter.GetBytes(error.Number)).Byte(1).Byte((byte)(error.Number == 18456 ? 14 : 16));
 			byte[] text = Encoding.Unicode.GetBytes(error.Message);
 			body.UShort(error.Message.Length).Bytes(text).BVarChar("SQLSTANDIN").BVarChar("").Bytes(BitConverter.GetBytes(1));
-			writer.Byte(Error).UShort(body.Length).Bytes(body.ToArray());
+			Writer writer = new Writer().Byte(Error).UShort(body.Length).Bytes(body.ToArray());
 			DoneToken(writer, done, 0x02, 0);
 			Send(writer.ToArray());
 		}
