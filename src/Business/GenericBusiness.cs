@@ -268,6 +268,8 @@ namespace TalriTro.Business
 						return "byte()";
 					case "NUMERIC":
 						return "Decimal" + (isNull ? "?" : "");
+					case "UNIQUEIDENTIFIER":
+						return "Guid";
 				}
 			}
 			return null;

@@ -101,6 +101,7 @@ namespace TalriTro.Tests
 				Assert.Contains("public Guid Codigo { get; set; }", cs);
 				Assert.Contains("public DateTime? Nascimento { get; set; }", cs);
 				Assert.Contains("Public Class Cliente", vb);
+				Assert.Contains("Public Property Codigo AS Guid", vb);
 				Assert.Contains("Public Property Ativo AS Boolean", vb);
 			});
 		}
