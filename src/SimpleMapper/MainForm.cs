@@ -302,7 +302,7 @@ namespace TalriTro
             {
                 List<Mapping.Table> listTables = new List<Mapping.Table>();
 
-                switch (Banco())
+                switch (Shared.Provider)
                 {
                     case Provider.SQLServer:
                         {
@@ -368,7 +368,7 @@ namespace TalriTro
                 // Verifica o banco
                 List<Mapping.Field> listFields = new List<Mapping.Field>();
 
-                switch (Banco())
+                switch (Shared.Provider)
                 {
                     case Provider.SQLServer:
                         // Lista de campos

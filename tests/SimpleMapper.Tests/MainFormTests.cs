@@ -48,6 +48,8 @@ namespace TalriTro.Tests
 				Assert.Contains("mapper_teste", bancos);
 				Assert.Empty(bancos.Intersect(new[] { "information_schema", "mysql", "performance_schema", "sys" }));
 
+				// Mudar de aba não troca o provedor já conectado.
+				form.SelectTab("materialTabControl2", 0);
 				form.Choose("serverComboBox", "mapper_teste");
 				Assert.Equal(new[] { "categories", "produtos" }, form.Items("tableComboBox"));
 
