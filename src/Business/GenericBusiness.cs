@@ -11,18 +11,18 @@ namespace TalriTro.Business
 			StringBuilder str = new StringBuilder();
 			string asteriscos = "";
 
-			string nomeGerentePreferencias = "";
+			string assinatura = "";
 			string autor = string.Empty;
 			string empresa = string.Empty;
-			string estampaCodigo = "";
+			string marcaComentario = "";
 
 			switch (language)
 			{
 				case Language.Csharp:
-					estampaCodigo = "//";
+					marcaComentario = "//";
 					break;
 				case Language.VisualBasic:
-					estampaCodigo = "'";
+					marcaComentario = "'";
 					break;
 			}
 
@@ -50,13 +50,13 @@ namespace TalriTro.Business
 				asteriscos += "*";
 			}
 
-			str.AppendLine(string.Format("{0}{1}", estampaCodigo, asteriscos));
+			str.AppendLine(string.Format("{0}{1}", marcaComentario, asteriscos));
 
 			if (!empresa.Length.Equals(0))
 			{
-				str.AppendLine(string.Format("{0} EMPRESA      : {1}", estampaCodigo, empresa));
+				str.AppendLine(string.Format("{0} EMPRESA      : {1}", marcaComentario, empresa));
 			}
-			str.AppendLine(string.Format("{0} OBJETIVO     : {1}", estampaCodigo, objective)); ;
+			str.AppendLine(string.Format("{0} OBJETIVO     : {1}", marcaComentario, objective));
 
 			asteriscos = "";
 			for (int I = 0; I < 91; I++)
@@ -64,23 +64,23 @@ namespace TalriTro.Business
 				asteriscos += "-";
 			}
 
-			str.AppendLine(string.Format("{0}{1}", estampaCodigo, asteriscos));
+			str.AppendLine(string.Format("{0}{1}", marcaComentario, asteriscos));
 
 			if (!autor.Length.Equals(0))
 			{
-				str.AppendLine(string.Format("{0} AUTOR        : {1}", estampaCodigo, autor));
+				str.AppendLine(string.Format("{0} AUTOR        : {1}", marcaComentario, autor));
 			}
 
-			str.AppendLine(string.Format("{0} DATA CRIAÇÃO : {1}", estampaCodigo, Convert.ToString(DateTime.Now)));
+			str.AppendLine(string.Format("{0} DATA CRIAÇÃO : {1}", marcaComentario, Convert.ToString(DateTime.Now)));
 
 			asteriscos = "";
-			nomeGerentePreferencias = string.Format("Código Gerado por {0} - v{1}", Application.ProductName, Application.ProductVersion);
-			for (int I = 0; I < (91 - nomeGerentePreferencias.Length); I++)
+			assinatura = string.Format("Código Gerado por {0} - v{1}", Application.ProductName, Application.ProductVersion);
+			for (int I = 0; I < (91 - assinatura.Length); I++)
 			{
 				asteriscos += "*";
 			}
 
-			str.AppendLine(string.Format("{0}{1}{2}", estampaCodigo, asteriscos, nomeGerentePreferencias));
+			str.AppendLine(string.Format("{0}{1}{2}", marcaComentario, asteriscos, assinatura));
 
 			return str;
 		}
