@@ -12,7 +12,7 @@ namespace TalriTro.Business
 	{
 		public List<Database> ListDatabases()
 		{
-			MySqlCommand cmd = new MySqlCommand();
+			MySqlCommand cmd;
 			DataTable dt = new DataTable();
 			MySqlDataAdapter da;
 			List<Database> retorno = new List<Database>();
@@ -48,7 +48,7 @@ namespace TalriTro.Business
 		public List<Table> ListTables()
 		{
 			var conn = new Connection().ConnMySql;
-			var tabelas = string.Concat("SELECT TABLE_NAME as Name FROM information_schema.tables WHERE TABLE_SCHEMA = @database ORDER BY Name");
+			var tabelas = "SELECT TABLE_NAME as Name FROM information_schema.tables WHERE TABLE_SCHEMA = @database ORDER BY Name";
 			var retorno = conn.Query<Table>(tabelas, new { database = Shared.Database }).ToList();
 			return retorno;
 		}

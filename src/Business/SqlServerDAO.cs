@@ -11,7 +11,7 @@ namespace TalriTro.Business
 		public List<Database> ListDatabases()
 		{
 			var conn = new Connection().ConnSqlServer;
-			var bases = string.Concat("SELECT Name FROM master.sys.databases WHERE Name <> 'master' and Name <> 'tempdb' and Name <> 'model' and Name <> 'msdb' ORDER BY Name");
+			var bases = "SELECT Name FROM master.sys.databases WHERE Name <> 'master' and Name <> 'tempdb' and Name <> 'model' and Name <> 'msdb' ORDER BY Name";
 			var retorno = conn.Query<Database>(bases).ToList();
 			return retorno;
 		}
@@ -23,7 +23,7 @@ namespace TalriTro.Business
 		public List<Table> ListTables()
 		{
 			var conn = new Connection().ConnSqlServer;
-			var tabelas = string.Concat("USE " + QuoteName(Shared.Database) + "  SELECT name FROM sys.tables WHERE (CAST(case when sys.tables.is_ms_shipped = 1 then 1 when (select major_id from sys.extended_properties where major_id = sys.tables.object_id and minor_id = 0 and class = 1 and name = N'microsoft_database_tools_support') is not null then 1 else 0 end AS bit)=0) ORDER BY name");
+			var tabelas = "USE " + QuoteName(Shared.Database) + "  SELECT name FROM sys.tables WHERE (CAST(case when sys.tables.is_ms_shipped = 1 then 1 when (select major_id from sys.extended_properties where major_id = sys.tables.object_id and minor_id = 0 and class = 1 and name = N'microsoft_database_tools_support') is not null then 1 else 0 end AS bit)=0) ORDER BY name";
 			var retorno = conn.Query<Table>(tabelas).ToList();
 			return retorno;
 		}
