@@ -1,4 +1,3 @@
-using TalriTro.Mapping;
 using System;
 using System.Windows.Forms;
 

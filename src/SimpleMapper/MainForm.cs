@@ -527,7 +527,7 @@ namespace TalriTro
 			}
 			else
 			{
-				var count = this.mappingVBTextBox.Text.ToString().ToCharArray().Where(c => c == '\n').Count();
+				var count = this.mappingVBTextBox.Text.ToCharArray().Where(c => c == '\n').Count();
 				this.countLinesMaterialLabel.Text = "Linhas: " + count.ToString("N0") +
 													" Caracteres: " + mappingVBTextBox.Text.Length.ToString("N0");
 			}
