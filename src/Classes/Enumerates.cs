@@ -1,6 +1,6 @@
 namespace TalriTro
 {
-	#region Enumératos
+	#region Enumeradores
 
 	/// <summary>
 	/// Define os tipos de linguagens disponíveis.
